@@ -1,0 +1,150 @@
+using System;
+using System.Drawing;
+
+namespace AlbeNia.Utility.Geometry
+{
+    /// <summary>
+    /// A mutable 2D vector whose components live in x; the operators always allocate a new result.
+    /// </summary>
+    public class PosVector
+    {
+        /// <summary>
+        /// Below this absolute X, ToPolar treats the vector as vertical so that it does not divide
+        /// by a near-zero X.
+        /// </summary>
+        public const double tol = 0.001;
+        internal double[] x;
+
+        #region Constructor
+        public PosVector() { x = new double[2]; }
+        public PosVector(double x, double y)
+        {
+            this.x = new double[2];
+            this.x[0] = x;
+            this.x[1] = y;
+        }
+        #endregion
+
+        #region Properties
+        public double X {
+            get { return x[0]; }
+            set { x[0] = value; }
+        }
+        public double Y {
+            get { return x[1]; }
+            set { x[1] = value; }
+        }
+        #endregion
+        #region Operators
+        public static PosVector operator +(PosVector lhs, PosVector rhs)
+        {
+            PosVector result = new PosVector(0, 0);
+            for (int r = 0; r <= 1; r++) result.x[r] = lhs.x[r] + rhs.x[r];
+            return result;
+        }
+        public static PosVector operator -(PosVector lhs, PosVector rhs)
+        {
+            PosVector result = new PosVector(0, 0);
+            for (int r = 0; r <= 1; r++) result.x[r] = lhs.x[r] - rhs.x[r];
+            return result;
+        }
+        public static PosVector operator *(double alpha, PosVector pv)
+        {
+            PosVector result = new PosVector(0, 0);
+            for (int r = 0; r <= 1; r++) result.x[r] = alpha * pv.x[r];
+            return result;
+        }
+        /// <summary>
+        /// Vector times vector gives the dot product, not a vector.
+        /// </summary>
+        public static double operator *(PosVector lhs, PosVector rhs)
+        {
+            double result = 0;
+            for (int r = 0; r <= 1; r++) result += lhs.x[r] * rhs.x[r];
+            return result;
+
+        }
+        
+        /// <summary>
+        /// The angle in radians, in [0, pi], unsigned. A zero-length operand gives NaN, and so can
+        /// rounding that pushes the cosine slightly past 1.
+        /// </summary>
+        public static double GetAngle(PosVector lhs, PosVector rhs)
+        {
+            double num = (lhs*rhs);
+            return Math.Acos(num/(lhs.Modulus()*rhs.Modulus()));
+        }
+
+        public static PosVector operator -(PosVector v)
+        {
+            return new PosVector(-v.X, -v.Y);
+        }
+            
+        #endregion
+	    #region Methods
+        /// <summary>
+        /// Returns the unit pretendicular.
+        ///returns
+        ///[ -x[1]/v  
+        ///x[0]/v] where
+        ///v = sqrt ( x[0]^2  + x[1]^2 )
+        ///i.e. a unit vector normal to the PosVector
+        /// </summary>
+        public PosVector GetNormal()
+        {
+            // The cast selects the Matrix-times-vector operator; a quarter turn counter-clockwise
+            // maps (x, y) to (-y, x).
+            PosVector result =(Matrix)new Rotation(System.Math.PI/2, false) * this;
+            return result.GetUnitVector();
+        }
+        public PosVector GetUnitVector()
+        {
+            // A zero vector yields NaN components, because 1/0 becomes infinity and infinity times
+            // 0 is NaN.
+            return (1d / Modulus()) * this;
+        }
+        public double Modulus()
+        {
+            double sqrMod = x[0] * x[0] + x[1] * x[1];
+            return System.Math.Sqrt(sqrMod);
+        }
+	
+	    public PosVector GetVerticalReflection()
+	    {
+		    return new PosVector(x[0],-x[1]);
+	    }
+	
+        public System.Drawing.Point ToPoint()
+        {
+            // Rounds to the nearest integer pixel; Math.Round uses banker's rounding, so 2.5
+            // becomes 2.
+            Point pt = new Point((int)Math.Round(x[0]), (int)Math.Round(x[1]));
+            return pt;
+        }
+        /// <summary>
+        /// Atan returns only the range (-pi/2, pi/2), so (-1, 0) and (1, 0) both give theta 0 and
+        /// the direction of vectors with negative X is lost. The origin gets theta 0 from
+        /// Math.Sign.
+        /// </summary>
+        public PolarVector ToPolar()
+        {
+            double theta =0;
+            if (Math.Abs(x[0]) < tol)
+                theta = Math.Sign(x[1])*Math.PI/2;
+            else
+                theta = Math.Atan(x[1]/x[0]);
+            PolarVector result = new PolarVector(Math.Sqrt(x[0]*x[0] + x[1]*x[1]),theta);
+            return result;
+        }
+
+        public override string ToString()
+        {
+            string s = "[ + ";
+            for (int d = 0; d <= 1; d++)
+                s += x[d] + ",  ";
+            s += "  ]";
+            return s;
+        }
+        #endregion
+    }
+}
