@@ -9,8 +9,8 @@ namespace AlbeNia.Utility.Geometry
     public class PosVector
     {
         /// <summary>
-        /// Below this absolute X, ToPolar treats the vector as vertical so that it does not divide
-        /// by a near-zero X.
+        /// Below this absolute X, ToPolar treats the vector as vertical and gives theta plus or
+        /// minus pi/2.
         /// </summary>
         public const double tol = 0.001;
         internal double[] x;
@@ -66,13 +66,12 @@ namespace AlbeNia.Utility.Geometry
         }
         
         /// <summary>
-        /// The angle in radians, in [0, pi], unsigned. A zero-length operand gives NaN, and so can
-        /// rounding that pushes the cosine slightly past 1.
+        /// The angle in radians, in [0, pi], unsigned. A zero-length operand gives NaN.
         /// </summary>
         public static double GetAngle(PosVector lhs, PosVector rhs)
         {
             double num = (lhs*rhs);
-            return Math.Acos(num/(lhs.Modulus()*rhs.Modulus()));
+            return Math.Acos(Math.Min(1, Math.Max(-1, num/(lhs.Modulus()*rhs.Modulus()))));
         }
 
         public static PosVector operator -(PosVector v)
@@ -122,9 +121,8 @@ namespace AlbeNia.Utility.Geometry
             return pt;
         }
         /// <summary>
-        /// Atan returns only the range (-pi/2, pi/2), so (-1, 0) and (1, 0) both give theta 0 and
-        /// the direction of vectors with negative X is lost. The origin gets theta 0 from
-        /// Math.Sign.
+        /// Theta is in (-pi, pi], from Atan2, so ToPosVector gives back the same vector, except that
+        /// an X below tol comes back as about 0. The origin gets theta 0 from Math.Sign.
         /// </summary>
         public PolarVector ToPolar()
         {
@@ -132,7 +130,7 @@ namespace AlbeNia.Utility.Geometry
             if (Math.Abs(x[0]) < tol)
                 theta = Math.Sign(x[1])*Math.PI/2;
             else
-                theta = Math.Atan(x[1]/x[0]);
+                theta = Math.Atan2(x[1], x[0]);
             PolarVector result = new PolarVector(Math.Sqrt(x[0]*x[0] + x[1]*x[1]),theta);
             return result;
         }

@@ -34,9 +34,8 @@ namespace AlbeNia.Utility.Text
 				}
 				string front=tmp.Substring(0,l);
 				Console.WriteLine("Front: "+front);
-				// Skips two characters past the match, which fits a two-character
-				// Environment.NewLine such as "\r\n".
-				tmp=tmp.Substring(l+2);
+				// Skips past the whole match, whatever the length of Environment.NewLine.
+				tmp=tmp.Substring(l+Environment.NewLine.Length);
 				Console.WriteLine("Rear: "+tmp);
 				result+=front+'\n';
 			}
