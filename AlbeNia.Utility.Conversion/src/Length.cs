@@ -5,13 +5,13 @@ namespace AlbeNia.Utility.Conversion
     public class Length
     {
         public const double MMPerMetre = 1000;
-        public const double MetresPerMM = 1.0/1000;
+        public const double MetresPerMM = 1.0/MMPerMetre;
         public const double FeetPerMetre = 3.281;
         /// <summary>
         /// Defined as 1/FeetPerMetre, so Metre2Feet followed by Feet2Metres returns the starting
         /// value apart from rounding.
         /// </summary>
-        public const double MetresPerFoot = 0.30478512648582745;
+        public const double MetresPerFoot = 1/FeetPerMetre;
         public const double InchesPerFoot = 12;
 
         public static double MM2Metre(double mmLength)
@@ -45,8 +45,8 @@ namespace AlbeNia.Utility.Conversion
         {
             // The fraction is always in [0, 1), even for negative input. For example, -1.5 ft
             // gives -2 whole feet plus 6 inches.
-            double wholeFeet = ftLength - Math.Floor(ftLength);
-            return wholeFeet * Length.InchesPerFoot;
+            double fractionalFeet = ftLength - Math.Floor(ftLength);
+            return fractionalFeet * Length.InchesPerFoot;
         }
     }
 }

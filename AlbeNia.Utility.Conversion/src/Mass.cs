@@ -5,7 +5,7 @@ namespace AlbeNia.Utility.Conversion
         /// <summary>
         /// Defined as 1/LBPerKG, so LB2KG and KG2LB undo each other apart from rounding.
         /// </summary>
-        public const double KGPerLB = 0.4535147392290249;
+        public const double KGPerLB = 1/LBPerKG;
         public const double LBPerKG = 2.205;
 
         public static double LB2KG(double lbMass)
