@@ -11,7 +11,7 @@ namespace AlbeNia.Utility.Geometry
         protected double[,] x;
         public Matrix()
         {
-            x = new double[2, 2];
+            x = new double[Constraints.Dim2D, Constraints.Dim2D];
         }
         /// <summary>
         /// r1 and r2 are rows; each needs at least two elements or the copy throws
@@ -19,7 +19,7 @@ namespace AlbeNia.Utility.Geometry
         /// </summary>
         public Matrix(double[] r1, double[] r2)
         {
-            x = new double[2, 2];
+            x = new double[Constraints.Dim2D, Constraints.Dim2D];
             for (int c = 0; c <= 1; c++)
             {
                 x[0, c] = r1[c];
@@ -32,7 +32,7 @@ namespace AlbeNia.Utility.Geometry
         /// </summary>
         public Matrix(PosVector c1, PosVector c2)
         {
-            x = new double[2, 2];
+            x = new double[Constraints.Dim2D, Constraints.Dim2D];
             x[0, 0] = c1.X;
             x[1, 0] = c1.Y;
             x[0, 1] = c2.X;
@@ -139,7 +139,7 @@ namespace AlbeNia.Utility.Geometry
             this.clockwise = clockwise;
             // The base constructor already allocated x; this replaces it with another zero array
             // before filling.
-            this.x = new double[2, 2];
+            this.x = new double[Constraints.Dim2D, Constraints.Dim2D];
             if (this.clockwise) buildClockwise();
             else buildAntiClockwise();
         }

@@ -12,7 +12,7 @@ namespace AlbeNia.Utility.Geometry
         #region Constructor
         public PolarVector(double radius, double theta)
         {
-            x = new double[2];
+            x = new double[Constraints.Dim2D];
             x[0] = radius;
             x[1] = theta;
         }

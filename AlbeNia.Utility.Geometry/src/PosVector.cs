@@ -16,10 +16,10 @@ namespace AlbeNia.Utility.Geometry
         internal double[] x;
 
         #region Constructor
-        public PosVector() { x = new double[2]; }
+        public PosVector() { x = new double[Constraints.Dim2D]; }
         public PosVector(double x, double y)
         {
-            this.x = new double[2];
+            this.x = new double[Constraints.Dim2D];
             this.x[0] = x;
             this.x[1] = y;
         }
