@@ -90,8 +90,7 @@ namespace AlbeNia.Utility.Geometry
         public double Determinant()
         {
             // Zero means the columns are parallel and no inverse exists.
-            double det = x[0, 0] * x[1, 1] - x[1, 0] * x[0, 1];
-            return det;
+            return x[0, 0] * x[1, 1] - x[1, 0] * x[0, 1];
         }
         /// <summary>
         /// Swaps the diagonal and negates the off-diagonal, then scales by 1/det. A singular matrix

@@ -35,8 +35,7 @@ namespace AlbeNia.Utility.Geometry
         {
             // Example: radius 2, theta pi/2 gives about (0, 2), with a tiny nonzero X from
             // floating-point rounding.
-            PosVector pos = new PosVector(x[0] * Math.Cos(x[1]), x[0] * Math.Sin(x[1]));
-            return pos;
+            return new PosVector(x[0] * Math.Cos(x[1]), x[0] * Math.Sin(x[1]));
         }
 
         public override string ToString()

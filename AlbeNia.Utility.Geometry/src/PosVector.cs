@@ -70,8 +70,7 @@ namespace AlbeNia.Utility.Geometry
         /// </summary>
         public static double GetAngle(PosVector lhs, PosVector rhs)
         {
-            double num = (lhs*rhs);
-            return Math.Acos(Math.Min(1, Math.Max(-1, num/(lhs.Modulus()*rhs.Modulus()))));
+            return Math.Acos(Math.Min(1, Math.Max(-1, (lhs*rhs)/(lhs.Modulus()*rhs.Modulus()))));
         }
 
         public static PosVector operator -(PosVector v)
@@ -82,7 +81,7 @@ namespace AlbeNia.Utility.Geometry
         #endregion
 	    #region Methods
         /// <summary>
-        /// Returns the unit pretendicular.
+        /// Returns the unit perpendicular.
         ///returns
         ///[ -x[1]/v  
         ///x[0]/v] where
@@ -91,10 +90,8 @@ namespace AlbeNia.Utility.Geometry
         /// </summary>
         public PosVector GetNormal()
         {
-            // The cast selects the Matrix-times-vector operator; a quarter turn counter-clockwise
-            // maps (x, y) to (-y, x).
-            PosVector result =(Matrix)new Rotation(System.Math.PI/2, false) * this;
-            return result.GetUnitVector();
+            // A quarter turn counter-clockwise maps (x, y) to (-y, x).
+            return (new Rotation(Math.PI/2, false) * this).GetUnitVector();
         }
         public PosVector GetUnitVector()
         {
@@ -105,7 +102,7 @@ namespace AlbeNia.Utility.Geometry
         public double Modulus()
         {
             double sqrMod = x[0] * x[0] + x[1] * x[1];
-            return System.Math.Sqrt(sqrMod);
+            return Math.Sqrt(sqrMod);
         }
 	
 	    public PosVector GetVerticalReflection()
@@ -113,12 +110,11 @@ namespace AlbeNia.Utility.Geometry
 		    return new PosVector(x[0],-x[1]);
 	    }
 	
-        public System.Drawing.Point ToPoint()
+        public Point ToPoint()
         {
             // Rounds to the nearest integer pixel; Math.Round uses banker's rounding, so 2.5
             // becomes 2.
-            Point pt = new Point((int)Math.Round(x[0]), (int)Math.Round(x[1]));
-            return pt;
+            return new Point((int)Math.Round(x[0]), (int)Math.Round(x[1]));
         }
         /// <summary>
         /// Theta is in (-pi, pi], from Atan2, so ToPosVector gives back the same vector, except that
@@ -131,8 +127,7 @@ namespace AlbeNia.Utility.Geometry
                 theta = Math.Sign(x[1])*Math.PI/2;
             else
                 theta = Math.Atan2(x[1], x[0]);
-            PolarVector result = new PolarVector(Math.Sqrt(x[0]*x[0] + x[1]*x[1]),theta);
-            return result;
+            return new PolarVector(Math.Sqrt(x[0]*x[0] + x[1]*x[1]),theta);
         }
 
         public override string ToString()

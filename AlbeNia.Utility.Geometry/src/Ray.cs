@@ -24,7 +24,7 @@ namespace AlbeNia.Utility.Geometry
         /// </summary>
         public PosVector Position(double alpha)
         {
-            return origin + (alpha) * offSet;
+            return origin + alpha * offSet;
         }
         #endregion
     }
